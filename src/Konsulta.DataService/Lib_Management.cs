@@ -1,0 +1,9 @@
+namespace Konsulta.DataService
+{
+    public class Lib_Management
+    {
+        public string Code { get; set; }
+        public string Description { get; set; }
+        public int Status { get; set; }
+    }
+}

@@ -1,0 +1,19 @@
+namespace Konsulta.DataService
+{
+    using System;
+    
+    public class OtherDiagExam
+    {
+        public int Id { get; set; }
+        public string HciTransNo { get; set; }
+        public System.DateTime LabDate { get; set; }
+        public string OthDiagExam { get; set; }
+        public string Findings { get; set; }
+        public System.DateTime DateAdded { get; set; }
+        public string Status { get; set; }
+        public double DiagnosticLabFee { get; set; }
+        public string ReportStatus { get; set; }
+        public string DeficiencyRemarks { get; set; }
+        public string ReferralFacility { get; set; }
+    }
+}
