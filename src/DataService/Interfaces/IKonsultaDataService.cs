@@ -1,6 +1,6 @@
 namespace Konsulta.DataService.Interfaces
 {
-    using Konsulta.DataModel.Entities;
+    using Konsulta.DataService;
     using System.Collections.Generic;
 
     public interface IKonsultaDataService
