@@ -281,6 +281,18 @@ namespace Konsulta.DataService.Tests
             Assert.Equal("100", reader.GetSoap("C1").CoPay);
             Assert.Equal(1, reader.ProfileSeries());
             Assert.Equal(1, reader.SoapSeries());
+
+            // the service that added them, and rows that another service read, update them too
+            Assert.Equal(1, service.SaveProfile(new Profile { Id = profile.Id, HciCaseNo = "C1", PatientType = "FD" }));
+            Assert.Equal(1, service.SaveSoap(new Soap { Id = soap.Id, HciCaseNo = "C1", CoPay = "200" }));
+            var readProfile = reader.GetProfile("C1");
+            var readSoap = reader.GetSoap("C1");
+            readProfile.PatientType = "NM";
+            readSoap.CoPay = "300";
+            Assert.Equal(1, editor.SaveProfile(readProfile));
+            Assert.Equal(1, editor.SaveSoap(readSoap));
+            Assert.Equal("NM", new KonsultaDataService().GetProfile("C1").PatientType);
+            Assert.Equal("300", new KonsultaDataService().GetSoap("C1").CoPay);
         }
 
         [DatabaseFact]

@@ -227,8 +227,8 @@ namespace Konsulta.DataService.Implementations
             {
                 if (model.Id != 0)
                 {
-                    konsulta.Profiles.Attach(model);
-                    konsulta.Entry(model).State = EntityState.Modified;
+                    var curModel = konsulta.Profiles.Find(model.HciCaseNo);
+                    konsulta.Entry(curModel).CurrentValues.SetValues(model);
                 }
                 else
                 {
@@ -705,8 +705,8 @@ namespace Konsulta.DataService.Implementations
             {
                 if (model.Id != 0)
                 {
-                    konsulta.Soaps.Attach(model);
-                    konsulta.Entry(model).State = EntityState.Modified;
+                    var curModel = konsulta.Soaps.Find(model.HciCaseNo);
+                    konsulta.Entry(curModel).CurrentValues.SetValues(model);
                 }
                 else
                 {
