@@ -134,6 +134,13 @@ namespace Konsulta.DataService.Tests
                 }),
                 service.GetPhysicalExamMiscellaneous, service.DeletePhysicalExamMiscellaneous);
             Assert.Equal("rash", new KonsultaDataService().GetPhysicalExamMiscellaneous("T2").Single().PhysicalExamSpecific.SkinRem);
+
+            // a service that has not read the findings deletes their specific remarks too
+            new KonsultaDataService().DeletePhysicalExamMiscellaneous("T2");
+            using (var db = new KonsultaEntities())
+            {
+                Assert.Equal(0, db.PhysicalExamSpecifics.Count());
+            }
         }
 
         [DatabaseFact]

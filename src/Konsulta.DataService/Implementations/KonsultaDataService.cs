@@ -749,7 +749,7 @@ namespace Konsulta.DataService.Implementations
             try
             {
                 konsulta.PhysicalExamMiscellaneous.RemoveRange(konsulta.PhysicalExamMiscellaneous
-                    .Where(o => o.HciTransNo == hciTransNo));
+                    .Include(o => o.PhysicalExamSpecific).Where(o => o.HciTransNo == hciTransNo));
 
                 return konsulta.SaveChanges();
             }
