@@ -27,13 +27,13 @@ namespace Konsulta.DataService.Implementations
         /// <summary>
         /// Delete Family History
         /// </summary>
-        /// <param name="hciTransno"></param>
+        /// <param name="hciTransNo"></param>
         /// <returns>int</returns>
-        public int DeleteFamilyHistory(string hciTransno)
+        public int DeleteFamilyHistory(string hciTransNo)
         {
             try
             {
-                konsulta.FamilyHistories.RemoveRange(konsulta.FamilyHistories.Where(o => o.HciTransNo == hciTransno));
+                konsulta.FamilyHistories.RemoveRange(konsulta.FamilyHistories.Where(o => o.HciTransNo == hciTransNo));
                 return konsulta.SaveChanges();
             }
             catch (Exception ex)
@@ -405,13 +405,13 @@ namespace Konsulta.DataService.Implementations
         /// <summary>
         /// Delete Immunizations
         /// </summary>
-        /// <param name="hciTansNo"></param>
+        /// <param name="hciTransNo"></param>
         /// <returns>int</returns>
-        public int DeleteImmnunizations(string hciTansNo)
+        public int DeleteImmnunizations(string hciTransNo)
         {
             try
             {
-                konsulta.Immunizations.RemoveRange(konsulta.Immunizations.Where(o => o.HciTransNo == hciTansNo));
+                konsulta.Immunizations.RemoveRange(konsulta.Immunizations.Where(o => o.HciTransNo == hciTransNo));
 
                 return konsulta.SaveChanges();
             }
@@ -828,7 +828,7 @@ namespace Konsulta.DataService.Implementations
             {
                 return konsulta.Subjectives.Where(o => o.HciTransNo == hciTransNo).FirstOrDefault();
             }
-            catch(Exception ex)
+            catch(Exception)
             {
                 throw;
             }
@@ -1098,7 +1098,7 @@ namespace Konsulta.DataService.Implementations
             {
                 return konsulta.PhysicalExamGenSurveys.Where(o => o.HciTransNo == hciTransNo).FirstOrDefault();
             }
-            catch(Exception ex)
+            catch(Exception)
             {
                 throw;
             }

@@ -37,7 +37,7 @@ namespace Konsulta.DataService.Interfaces
 
         IList<MedicalHistory> GetMedicalHistory(string hciTransNo);
 
-        int DeleteFamilyHistory(string hciTransno);
+        int DeleteFamilyHistory(string hciTransNo);
 
         int SaveFamilyHistory(IList<FamilyHistory> model);
 
@@ -55,7 +55,7 @@ namespace Konsulta.DataService.Interfaces
 
         IList<Lib_Immunization> GetImmunizationLibrary(string type);
 
-        int DeleteImmnunizations(string hciTansNo);
+        int DeleteImmnunizations(string hciTransNo);
 
         int SaveImmunization(Immunization model);
 
